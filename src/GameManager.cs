@@ -22,8 +22,7 @@ public class GameManager : MonoBehaviour
     {
         startButton.SetActive(false);
         Title.SetActive(false);
-        // Time.deltaTime is still scaled by zero here, so this launch velocity may be zero.
-        prb.velocity = Vector2.up * 20f * 24 * Time.deltaTime;
+        prb.velocity = Vector2.up * 20f * 24 * Time.unscaledDeltaTime;
         Time.timeScale = 1;
     }
     public void GameOver()
