@@ -22,7 +22,7 @@ public class GameManager : MonoBehaviour
     {
         startButton.SetActive(false);
         Title.SetActive(false);
-        prb.velocity = Vector2.up * 20f * 24 * Time.unscaledDeltaTime;
+        prb.velocity = Vector2.up * (20f * 24 / 60f);
         Time.timeScale = 1;
     }
     public void GameOver()

@@ -41,7 +41,7 @@ public class Player : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
             // Taps are still read after death or while paused.
-            rb.velocity = Vector2.up * 14f * velocity * Time.deltaTime;
+            rb.velocity = Vector2.up * (14f * velocity / 60f);
         }
         // Falling too low only sets isDead; time keeps running.
         if (transform.position.y <= -4.19f)
